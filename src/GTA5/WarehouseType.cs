@@ -1,0 +1,13 @@
+/*
+ * Warehouse sizes, with None as the zero value before Small.
+ */
+namespace RAGEInterface.GTA5
+{
+	public enum WarehouseType
+	{
+		None,
+		Small,
+		Medium,
+		Big
+	}
+}
