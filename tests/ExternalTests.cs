@@ -33,11 +33,12 @@ namespace RAGEInterface.Tests
 		}
 
 		[Fact]
-		public void ReadingValueWithoutAvailableProviderThrows()
+		public void ReadingWithoutAvailableProviderThrows()
 		{
-			ExternalVal<int> val = new ExternalVal<int>(new TestProvider { Available = false }, 0);
-			Exception error = Assert.Throws<Exception>(() => val.Value);
+			TestProvider provider = new TestProvider { Available = false };
+			Exception error = Assert.Throws<Exception>(() => new ExternalVal<int>(provider, 0).Value);
 			Assert.Equal("Invalid external var: no GTA access is available.", error.Message);
+			Assert.Throws<Exception>(() => new VirtualArray<ExternalVal<long>>(provider, 0)[0].Value);
 		}
 
 		[Fact]

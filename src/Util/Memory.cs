@@ -35,8 +35,8 @@ namespace RAGEInterface.Util
 			if (OperatingSystem.IsWindows())
 			{
 				bool done = write
-					? WriteProcessMemory(process.Handle, (IntPtr)address, buffer, buffer.Length, out IntPtr count)
-					: ReadProcessMemory(process.Handle, (IntPtr)address, buffer, buffer.Length, out count);
+					? WriteProcessMemory(process.Handle, (IntPtr)address, buffer, (IntPtr)buffer.Length, out IntPtr count)
+					: ReadProcessMemory(process.Handle, (IntPtr)address, buffer, (IntPtr)buffer.Length, out count);
 				moved = done ? (long)count : 0;
 			}
 			else
@@ -58,9 +58,9 @@ namespace RAGEInterface.Util
 		}
 
 		[DllImport("kernel32.dll", SetLastError = true)]
-		private static extern bool ReadProcessMemory(IntPtr process, IntPtr address, byte[] buffer, int size, out IntPtr read);
+		private static extern bool ReadProcessMemory(IntPtr process, IntPtr address, byte[] buffer, IntPtr size, out IntPtr read);
 
 		[DllImport("kernel32.dll", SetLastError = true)]
-		private static extern bool WriteProcessMemory(IntPtr process, IntPtr address, byte[] buffer, int size, out IntPtr written);
+		private static extern bool WriteProcessMemory(IntPtr process, IntPtr address, byte[] buffer, IntPtr size, out IntPtr written);
 	}
 }
