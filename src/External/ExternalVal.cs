@@ -2,8 +2,6 @@
  * Reads and writes a struct value at a resolved address in another process, and checks validity
  * before every access, so a missing process throws instead of touching memory.
  */
-using System;
-
 using RAGEInterface.Util;
 
 namespace RAGEInterface.External

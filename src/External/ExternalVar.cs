@@ -4,13 +4,9 @@
  * checkpoint that triggers this, and Address, EnsureValid and subclass accessors all pass through
  * it first.
  */
-using RAGEInterface.Util;
 using System;
-using System.Collections.Generic;
 
 using PE = System.Diagnostics.Process;
-using AccessList = System.Collections.Generic.IReadOnlyList<RAGEInterface.External.ExternalVar>;
-using System.Diagnostics;
 
 namespace RAGEInterface.External
 {

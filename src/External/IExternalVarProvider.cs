@@ -2,10 +2,7 @@
  * Contract that ExternalVar consults: availability, the current process, per-index addresses, and
  * a refresh hook called when the process changes.
  */
-using System.Collections.Generic;
-
 using PE = System.Diagnostics.Process;
-using AccessList = System.Collections.Generic.IReadOnlyList<RAGEInterface.External.ExternalVar>;
 
 namespace RAGEInterface.External
 {

@@ -2,10 +2,6 @@
  * Array whose elements sit eight bytes apart from its own resolved address, so index 3 maps to
  * address + 24. The size is fixed at construction and defaults to 0.
  */
-using RAGEInterface.Util;
-
-using PE = System.Diagnostics.Process;
-
 namespace RAGEInterface.External
 {
 	public class VirtualArray<T> : ArrayBase<T> where T : ExternalVar

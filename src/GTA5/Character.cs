@@ -1,8 +1,6 @@
 /*
  * Playable characters, with MP at value 3 after the three story characters.
  */
-using System.Diagnostics.CodeAnalysis;
-
 namespace RAGEInterface.GTA5
 {
 	public enum Character
