@@ -59,7 +59,7 @@ namespace RAGEInterface.External
 		/// <summary>
 		/// Equality is by index and provider, and another var with a null parent never matches.
 		/// </summary>
-		public override bool Equals(object obj) => obj is ExternalVar evobj ? Index == evobj.Index && evobj.Parent != null && Parent.Equals(evobj.Parent) : false;
+		public override bool Equals(object obj) => obj is ExternalVar evobj && Index == evobj.Index && evobj.Parent != null && Parent.Equals(evobj.Parent);
 		public override int GetHashCode() => Parent != null ? Parent.GetHashCode() ^ Index.GetHashCode() : Index.GetHashCode();
 		public override string ToString() => $"{GetType().Name}@{Address}";
 

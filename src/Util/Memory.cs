@@ -35,9 +35,9 @@ namespace RAGEInterface.Util
 			if (OperatingSystem.IsWindows())
 			{
 				bool done = write
-					? WriteProcessMemory(process.Handle, (IntPtr)address, buffer, (IntPtr)buffer.Length, out IntPtr count)
-					: ReadProcessMemory(process.Handle, (IntPtr)address, buffer, (IntPtr)buffer.Length, out count);
-				moved = done ? (long)count : 0;
+					? WriteProcessMemory(process.Handle, (IntPtr)address, buffer, buffer.Length, out IntPtr count)
+					: ReadProcessMemory(process.Handle, (IntPtr)address, buffer, buffer.Length, out count);
+				moved = done ? count : 0;
 			}
 			else
 			{
